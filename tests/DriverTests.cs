@@ -17,12 +17,48 @@ namespace ComSystem.Drivers.KOY_MODT.Tests
     [InlineData("guibitdevice")]
     [InlineData("guiworddevice")]
     [InlineData("guidsystemdevice")]
+    [InlineData("guimachinelan")]
     public void NewGUIGivesThePanelOfTheGroup(string strGroup)
     {
       DriverControl ctl = (DriverControl)m_Property.NewGUI(7, strGroup);
       Assert.Equal(strGroup, ctl.Group);
       Assert.Same(m_Property.DriverAPIs(7), ctl.DriverAPIs);
       Assert.Null(m_Property.NewGUI(7, "guiunknown"));
+    }
+
+    [Fact]
+    public void StationSettingsShowInTheSummaryAndGoBackToDefaults()
+    {
+      DriverControl ctl = (DriverControl)m_Property.NewGUI(4, "guimachinelan");
+      ctl.DoDataExchange(false);
+      ctl.ControlGet("ipControl").Text = "127.0.0.1";
+      ((RadioButton)ctl.ControlGet("rdDevName2")).Checked = true;
+      ctl.DoDataExchange(true);
+      Assert.Equal(1u, m_Property.InQuiry(4, "[node],model"));
+      Assert.Equal("IP address: 127.0.0.1\r\nModel: 1\r\n", m_Property.GetPropertySummary(4, "[node,summary]"));
+
+      ((Button)ctl.ControlGet("bnDefault")).PerformClick();
+      Assert.Equal("", ctl.ControlGet("ipControl").Text);
+      Assert.True(((RadioButton)ctl.ControlGet("rdDevName1")).Checked);
+      Assert.Equal(0u, m_Property.InQuiry(4, "[node],model"));
+    }
+
+    [Fact]
+    public void LanSummaryAndUnknownSummary()
+    {
+      DriverControl ctl = (DriverControl)m_Property.NewGUI(5, "guiportlan");
+      UpDown(ctl, "udRetry").Text = "4";
+      ctl.DoDataExchange(true);
+      Assert.Equal("[lan],portauto: 0\r\n[lan],myport: 1024\r\n[lan],timeout: 3\r\n[lan],retry: 4\r\n[lan],txwait: 0\r\n",
+        m_Property.GetPropertySummary(5, "[lan,summary]"));
+      Assert.Null(m_Property.GetPropertySummary(5, "[unknown,summary]"));
+    }
+
+    [Fact]
+    public void NamesComeFromTheStringResource()
+    {
+      Assert.Equal("KOY_MODT", m_Property.GetPropertyName(1));
+      Assert.Equal("KOY", m_Property.GetPropertyMakerName(1));
     }
 
     private Driver.DeviceControl Device(string strGroup, ushort usModel)
