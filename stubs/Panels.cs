@@ -47,6 +47,7 @@ namespace ComSystem.BaseClasses.EditDriver
       btnSep.Size = new Size(32, 22);
       Controls.Add(cComboBox);
       Controls.Add(btnSep);
+      Size = new Size(176, 40);
     }
 
     public virtual void ControlInitialize(string strGroup, ushort usModel, string strAddress)
@@ -87,6 +88,7 @@ namespace ComSystem.BaseClasses.EditDriver
       AddUpDown("udTimeout", "Timeout", 999, 3, 64);
       AddUpDown("udRetry", "Retry", 999, 0, 92);
       AddUpDown("udTxWait", "Send wait", 999, 0, 120);
+      Size = new Size(240, 150);
     }
 
     /// <summary>
