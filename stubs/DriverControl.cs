@@ -65,10 +65,11 @@ namespace ComSystem.BaseClasses.EditDriver
 
     protected void DDX_Check(bool bSave, CheckBox cb, string strKey)
     {
-      Remember(cb, strKey, cb.Checked ? "1" : "0", true);
+      string strChecked = cb.Checked ? "1" : "0";
+      Remember(cb, strKey, strChecked, true);
       string strStored;
       if(bSave)
-        DriverAPIs[strKey] = cb.Checked ? "1" : "0";
+        DriverAPIs[strKey] = strChecked;
       else if(DriverAPIs.TryGetValue(strKey, out strStored))
         cb.Checked = (strStored == "1");
     }
