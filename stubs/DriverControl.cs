@@ -1,6 +1,5 @@
 // Stand-in for the host editor's library ComSystem.BaseClasses.EditDriver: the base of a setting
 // panel, which moves values between its controls and the driver's settings.
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
@@ -19,7 +18,7 @@ namespace ComSystem.BaseClasses.EditDriver
     // at their first exchange.
     private List<string> m_Keys = new List<string>();
     private Dictionary<string, string> m_Default = new Dictionary<string, string>();
-    private List<Control> m_Exchanged = new List<Control>();
+    private HashSet<Control> m_Exchanged = new HashSet<Control>();
 
     public Dictionary<string, string> DriverAPIs { get; set; }
 
@@ -78,12 +77,8 @@ namespace ComSystem.BaseClasses.EditDriver
     {
       if(!m_Keys.Contains(strKey))
         m_Keys.Add(strKey);
-      if(!m_Exchanged.Contains(ctl))
-      {
-        if(!m_Default.ContainsKey(strKey) || bDefault)
-          m_Default[strKey] = strShown;
-        m_Exchanged.Add(ctl);
-      }
+      if(m_Exchanged.Add(ctl) && (!m_Default.ContainsKey(strKey) || bDefault))
+        m_Default[strKey] = strShown;
     }
 
     /// <summary>
