@@ -88,9 +88,9 @@ namespace ComSystem.Drivers.KOY_MODT
 
       // The length limit keeps the text within 5 digits. "99999" passes this check but then fails
       // the range check.
-      if(udMyPort.Text.Length <= 5)
+      ulong MyPort;
+      if((udMyPort.Text.Length <= 5) && ulong.TryParse(udMyPort.Text, out MyPort))
       {
-        ulong MyPort = Convert.ToUInt64(udMyPort.Text);
         if(bSave == true)
         {
           // The range is enforced only on save. For example, "80" reverts to the remembered value,
@@ -104,7 +104,7 @@ namespace ComSystem.Drivers.KOY_MODT
       }
       else
       {
-        // Text longer than 5 characters is reverted whether loading or saving.
+        // Text longer than 5 characters, or that is no number, is reverted whether loading or saving.
         udMyPort.Text = decMyPortOldVal.ToString();
         udMyPort.Value = decMyPortOldVal;
       }
@@ -119,9 +119,9 @@ namespace ComSystem.Drivers.KOY_MODT
     private void SetTimeoutValue(bool bSave)
     {
       NumericUpDown udTimeout = (NumericUpDown)ControlGet("udTimeout");
-      if(udTimeout.Text.Length <= 3)
+      uint Value;
+      if((udTimeout.Text.Length <= 3) && uint.TryParse(udTimeout.Text, out Value))
       {
-        uint Value = Convert.ToUInt32(udTimeout.Text);
         if(bSave == true)
         {
           // The timeout accepts 1 to 127, and the text is limited to 3 characters.
@@ -146,9 +146,9 @@ namespace ComSystem.Drivers.KOY_MODT
     private void SetRetryValue(bool bSave)
     {
       NumericUpDown udRetry = (NumericUpDown)ControlGet("udRetry");
-      if(udRetry.Text.Length <= 3)
+      uint Value;
+      if((udRetry.Text.Length <= 3) && uint.TryParse(udRetry.Text, out Value))
       {
-        uint Value = Convert.ToUInt32(udRetry.Text);
         if(bSave == true)
         {
           // The retry count accepts up to 255, and out-of-range values revert on save.
@@ -173,9 +173,9 @@ namespace ComSystem.Drivers.KOY_MODT
     private void SetTxWaitValue(bool bSave)
     {
       NumericUpDown udTxWait = (NumericUpDown)ControlGet("udTxWait");
-      if(udTxWait.Text.Length <= 3)
+      uint Value;
+      if((udTxWait.Text.Length <= 3) && uint.TryParse(udTxWait.Text, out Value))
       {
-        uint Value = Convert.ToUInt32(udTxWait.Text);
         if(bSave == true)
         {
           // The send wait follows the same rule as the retry count: up to 255, with a revert on

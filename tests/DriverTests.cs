@@ -161,5 +161,23 @@ namespace ComSystem.Drivers.KOY_MODT.Tests
       ctl.DoDataExchange(true);
       Assert.Equal("2000", m_Property.DriverAPIs(3)["[lan],myport"]);
     }
+
+    [Fact]
+    public void LanValuesThatAreNoNumbersGoBack()
+    {
+      DriverControl ctl = (DriverControl)m_Property.NewGUI(6, "guiportlan");
+      // Typed into each box's edit field, as a user types, so the text is not checked before the save.
+      string[] aTyped = { "", "ab", "-1", "" };
+      string[] aNames = { "udMyPort", "udTimeout", "udRetry", "udTxWait" };
+      for(int i = 0; i < aNames.Length; i++)
+      {
+        foreach(Control ctlEdit in UpDown(ctl, aNames[i]).Controls)
+          if(ctlEdit is TextBox)
+            ctlEdit.Text = aTyped[i];
+      }
+      ctl.DoDataExchange(true);
+      Assert.Equal("[lan],portauto: 0\r\n[lan],myport: 1024\r\n[lan],timeout: 3\r\n[lan],retry: 0\r\n[lan],txwait: 0\r\n",
+        m_Property.GetPropertySummary(6, "[lan,summary]"));
+    }
   }
 }
